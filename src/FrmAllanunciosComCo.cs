@@ -233,7 +233,7 @@ namespace Obsalin
 
                         #region 删除文本中的换行和超链接Url
 
-                        Result.AddLineData(VocabularityNightly.Text.RemoveEscape(div.QuerySelector("div.d-none.d-lg-block.description-desktop p").TextContent));
+                        Result.AddLineData(VocabularityNightly.Text.RemoveEscape(div.QuerySelector("div.d-none.d-lg-block.description-desktop p")?.TextContent ?? ""));
 
                         #endregion
 
