@@ -14,6 +14,7 @@ namespace Obsalin
         public string FilterBlockedUrls { get; set; } = "Blocked URLs";
         public string Filters { get; set; } = "Filters";
         public string GetDetail { get; set; } = "Get detail";
+        public string GetList { get; set; } = "Get list";
         public string Interval { get; set; } = "Interval";
         public string IsDebug { get; set; } = "Debug";
         public string IsLoadImages { get; set; } = "Load images";

@@ -228,7 +228,7 @@ namespace Obsalin
                         HtmlElement a = div.QuerySelector("li.col-md-2.col-4.with-date-or-age.no-mobile-l1.v-mobile-flex h5");
                         if (a != null)
                         {
-                            Console.WriteLine("(7)价格:"+ div.QuerySelector(".price-container .price").TextContent);
+                            Console.WriteLine("(7)价格:"+ div.QuerySelector(".price-container .price")?.TextContent);
                         }
 
                         #region 删除文本中的换行和超链接Url

@@ -118,7 +118,7 @@ namespace Obsalin
 				Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
 				Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
 				Session.Cfg.FilterUrls = FilterUrls.Text;
-				Session.LastUpdate = DateTime.Now;
+				Session.LastUpdate = DateTime.UtcNow;
 
 			}
 			catch (Exception ex) { App.Debug($"btnOK_Click {tmp}: {ex.Message}", "耊耭耥耬"); }
@@ -165,7 +165,7 @@ namespace Obsalin
 
 			IsSaveOnlyHasPhone.Text = ct.IsSaveOnlyHasPhone;
 			LblInterval.Text = ct.Interval;
-			LblIntervalList.Text = ct.GetDetail;
+			LblIntervalList.Text = ct.GetList;
 			LblIntervalNextPage.Text = ct.NextPage;
 			LblIntervalDetail.Text = ct.GetDetail;
 			LblSecond1.Text = ct.Seconds;

@@ -178,7 +178,7 @@ public class Tests
             Click(window, "BtnContinue");
             PumpUntil(() => window.Log.Datas.Count == 3);
             Assert.Equal(new[] { "Apartamento en Bogotá", "Bicicleta de ruta" }, Column(window, 1));
-            // the second ad has no description
+            // the second ad has a date but no price and no description
             Assert.Equal(new[] { "Tres habitaciones, dos baños. Más fotos en Llame ya", "" }, Column(window, 2));
             Assert.Equal("Select all : 2 item(s)", window.Log.Datas.Last().Message);
             Assert.Equal("Waiting 2 ...", menu.Status);
