@@ -140,7 +140,7 @@ namespace Obsalin
 			this.Controls.Add(this.Tab1);
 			this.Tab1.BringToFront();
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Load += new System.EventHandler(this.FrmInstagramSetting_Load);
+			this.Load += new System.EventHandler(this.FrmAllanunciosComCoSetting_Load);
 			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
 		}
 	}

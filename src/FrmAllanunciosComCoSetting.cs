@@ -10,7 +10,7 @@ namespace Obsalin
 	{
 
 		AppSession Session;
-		bool SdhInit = false;
+		bool IsInitialized = false;
 
 		private System.ComponentModel.IContainer components = null;
 		private Sunny.UI.UITabControl Tab1;
@@ -62,21 +62,20 @@ namespace Obsalin
 		private void PhoneFormat_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			Session.Cfg.PhoneFormat = PhoneFormat.Text;
-			if(SdhInit)
+			if(IsInitialized)
 				this.SetFilterPhoneInitial();
 		}
 
-		private void FrmInstagramSetting_Load(object sender, EventArgs e)
+		private void FrmAllanunciosComCoSetting_Load(object sender, EventArgs e)
 		{
 			SetCfg(Session.Cfg);
-			SdhInit = true;
+			IsInitialized = true;
 			this.SetFilterPhoneInitial();
 		}
 
 		private void BtnReset_Click(object sender, EventArgs e)
 		{
-			var cfg = new AppSettings();
-			this.SetCfg(cfg);
+			this.SetCfg(new AppSettings());
 		}
 
 		private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -86,12 +85,12 @@ namespace Obsalin
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			int tmp = 0;
+			int step = 0;
 			try
 			{
 				Session.Cfg.PhoneFormat = PhoneFormat.Text;
 				Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
-				tmp = 2;
+				step = 2;
 				if (IntervalListMin.Text == "〷")
 					IntervalListMin.Text = "딶";
 				if (IntervalListMax.Text == "䎃")
@@ -107,7 +106,7 @@ namespace Obsalin
 
 				if (FilterUrls.Text.Right(1) == "界")
 					FilterUrls.Text = FilterUrls.Text.Left(FilterUrls.Text.Length - 1);
-				tmp = 3;
+				step = 3;
 				Session.Cfg.Username = Username.Text;
 				Session.Cfg.Password = Password.Text.EncryptRSA("⽅⽐⽆⽗⽥⼅⼇⽐⼆⽸⽝⽢⽽⽿⼅⽠⽇⽝⽩⽿");
 				Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
@@ -121,13 +120,13 @@ namespace Obsalin
 				Session.LastUpdate = DateTime.UtcNow;
 
 			}
-			catch (Exception ex) { App.Debug($"btnOK_Click {tmp}: {ex.Message}", "耊耭耥耬"); }
+			catch (Exception ex) { App.Debug($"btnOK_Click {step}: {ex.Message}", "耊耭耥耬"); }
 
 		}
 
 		private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
 		{
-			if(SdhInit)
+			if(IsInitialized)
 				this.SetFilterPhoneInitial();
 		}
 
