@@ -121,9 +121,9 @@ namespace Obsalin
             var needToContinue = false;
             SetButtonContinue(needToContinue);
 
-            var continuePrefect = true;
+            var continueScraping = true;
 
-            while (continuePrefect)
+            while (continueScraping)
             {
                 var listUrl = await GetList();
 
@@ -147,7 +147,7 @@ namespace Obsalin
                 {
                     AddLog($"Scrapy End : {FormTexts.Current.Success} {Result.Data2.Rows.Count} item(s)");
                     this.MessageDialog(FormTexts.Current.Success);
-                    continuePrefect = false;
+                    continueScraping = false;
                 }
             }
         }
@@ -225,8 +225,8 @@ namespace Obsalin
                     {
                         Result.AddLineData(div.QuerySelector("div.row.no-gutters.d-flex h1")?.TextContent ?? "");
 
-                        HtmlElement a = div.QuerySelector("li.col-md-2.col-4.with-date-or-age.no-mobile-l1.v-mobile-flex h5");
-                        if (a != null)
+                        HtmlElement date = div.QuerySelector("li.col-md-2.col-4.with-date-or-age.no-mobile-l1.v-mobile-flex h5");
+                        if (date != null)
                         {
                             Console.WriteLine("(7)价格:"+ div.QuerySelector(".price-container .price")?.TextContent);
                         }
